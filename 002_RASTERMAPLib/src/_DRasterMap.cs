@@ -1,0 +1,21 @@
+namespace RASTERMAPLib
+{
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    using System.Runtime.InteropServices.CustomMarshalers;
+
+    /// <summary>
+    /// Dispatch-only interface, so calls are bound late through IDispatch by DispId.
+    /// </summary>
+    [ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1010), Guid("E8702E4E-4C78-4BC3-AA77-DCB5BFE5FD30")]
+    public interface _DRasterMap
+    {
+        /// <summary>
+        /// DispId -552 is the standard OLE about-box member id, so containers may call it directly.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
+        [DispId(-552)]
+        void AboutBox();
+    }
+}
