@@ -41,7 +41,7 @@ namespace AxRASTERMAPLib
             try 
             {
                 eventMulticaster = new AxRasterMapEventMulticaster(this);
-                cookie = new AxHost.ConnectionPointCookie(ocx, (object)eventMulticaster, typeof(RASTERMAPLib._DRasterMapEvents));
+                cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(RASTERMAPLib._DRasterMapEvents));
             }
             catch (Exception)
             {

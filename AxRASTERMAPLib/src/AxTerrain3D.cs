@@ -34,8 +34,6 @@ namespace AxRASTERMAPLib
         /// </summary>
         public virtual int ProcessKeyDown(int nChar)
         {
-            // This default is never returned, because the null branch throws.
-            int pVal = 0;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("ProcessKeyDown", AxHost.ActiveXInvokeKind.MethodInvoke);
@@ -44,8 +42,7 @@ namespace AxRASTERMAPLib
             {
                 // The result is passed back without interpretation; its meaning is set by the
                 // control.
-                pVal = (int)ocx.ProcessKeyDown(nChar);
-                return pVal;
+                return ocx.ProcessKeyDown(nChar);
             }
         
         }
@@ -190,15 +187,13 @@ namespace AxRASTERMAPLib
         /// </summary>
         public virtual bool IsInitialised()
         {
-            bool pVal = false;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("IsInitialised", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (bool)ocx.IsInitialised();
-                return pVal;
+                return ocx.IsInitialised();
             }
         
         }
@@ -227,15 +222,13 @@ namespace AxRASTERMAPLib
         }
         public virtual int SSFindStart(string aFileName)
         {
-            int pVal = 0;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SSFindStart", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (int)ocx.SSFindStart(aFileName);
-                return pVal;
+                return ocx.SSFindStart(aFileName);
             }
         
         }
@@ -245,15 +238,13 @@ namespace AxRASTERMAPLib
         /// </summary>
         public virtual string SSFindNext(ref int aTheLong, ref bool aNoMore)
         {
-            string pVal = null;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("SSFindNext", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (string)ocx.SSFindNext(ref aTheLong, ref aNoMore);
-                return pVal;
+                return ocx.SSFindNext(ref aTheLong, ref aNoMore);
             }
         
         }
@@ -495,15 +486,13 @@ namespace AxRASTERMAPLib
         }
         public virtual bool CheckForSaveFiles()
         {
-            bool pVal = false;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("CheckForSaveFiles", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (bool)ocx.CheckForSaveFiles();
-                return pVal;
+                return ocx.CheckForSaveFiles();
             }
         
         }
@@ -548,15 +537,13 @@ namespace AxRASTERMAPLib
         }
         public virtual bool GetShowUserData()
         {
-            bool pVal = false;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetShowUserData", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (bool)ocx.GetShowUserData();
-                return pVal;
+                return ocx.GetShowUserData();
             }
         
         }
@@ -618,15 +605,13 @@ namespace AxRASTERMAPLib
         /// </summary>
         public virtual int Init(string aMapTypeName, double aMPerPixel, double aMapScale, string aIniFile, string aIniSection, int xValue, int yValue)
         {
-            int pVal = 0;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("Init", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (int)ocx.Init(aMapTypeName, aMPerPixel, aMapScale, aIniFile, aIniSection, xValue, yValue);
-                return pVal;
+                return ocx.Init(aMapTypeName, aMPerPixel, aMapScale, aIniFile, aIniSection, xValue, yValue);
             }
         
         }
@@ -647,15 +632,13 @@ namespace AxRASTERMAPLib
         /// </summary>
         public virtual bool PrintToFile(string aFileName, int width, int height)
         {
-            bool pVal = false;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("PrintToFile", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (bool)ocx.PrintToFile(aFileName, width, height);
-                return pVal;
+                return ocx.PrintToFile(aFileName, width, height);
             }
         
         }
@@ -665,15 +648,13 @@ namespace AxRASTERMAPLib
         /// </summary>
         public virtual bool GetInfo(ref double aBearing, ref double aHeight)
         {
-            bool pVal = false;
             if (ocx == null)
             {
                 throw new AxHost.InvalidActiveXStateException("GetInfo", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
             else
             {
-                pVal = (bool)ocx.GetInfo(ref aBearing, ref aHeight);
-                return pVal;
+                return ocx.GetInfo(ref aBearing, ref aHeight);
             }
         
         }
@@ -688,7 +669,7 @@ namespace AxRASTERMAPLib
                 eventMulticaster = new AxTerrain3DEventMulticaster(this);
                 // Any exception is absorbed, leaving cookie null and the control working without
                 // events.
-                cookie = new AxHost.ConnectionPointCookie(ocx, (object)eventMulticaster, typeof(RASTERMAPLib._DTerrain3DEvents));
+                cookie = new AxHost.ConnectionPointCookie(ocx, eventMulticaster, typeof(RASTERMAPLib._DTerrain3DEvents));
             }
             catch (Exception)
             {

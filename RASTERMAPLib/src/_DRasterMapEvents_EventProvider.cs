@@ -31,7 +31,7 @@ namespace RASTERMAPLib
             // Throws if the container has no connection point for this interface, so the sink list
             // stays unset.
             m_ConnectionPointContainer.FindConnectionPoint(ref g3DEvents, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }
 
