@@ -12,9 +12,9 @@ namespace RASTERMAPLib
     /// </summary>
     [
     ComImport,
-    TypeLibType((short) 34),
+    TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl),
     Guid("AF5F73CA-67C8-4AFF-ACBF-27FEDA6A45FA"),
-    ClassInterface((short) 0),
+    ClassInterface(ClassInterfaceType.None),
     ComSourceInterfaces("RASTERMAPLib._DRasterMapEvents\0\0")
     ]
     public class RasterMapClass : _DRasterMap, RasterMap, _DRasterMapEvents_Event

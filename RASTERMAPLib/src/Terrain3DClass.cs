@@ -13,7 +13,7 @@ namespace RASTERMAPLib
     ComImport,
     Guid("CD33433F-0D5C-4910-A467-8122FA080F5D"),
     TypeLibType((short) 38),
-    ClassInterface((short) 0),
+    ClassInterface(ClassInterfaceType.None),
     ComSourceInterfaces("RASTERMAPLib._DTerrain3DEvents\0\0")
     ]
     public class Terrain3DClass : _DTerrain3D, Terrain3D, _DTerrain3DEvents_Event

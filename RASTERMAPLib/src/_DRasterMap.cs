@@ -8,7 +8,7 @@ namespace RASTERMAPLib
     /// <summary>
     /// Dispatch-only interface, so calls are bound late through IDispatch by DispId.
     /// </summary>
-    [ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1010), Guid("E8702E4E-4C78-4BC3-AA77-DCB5BFE5FD30")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("E8702E4E-4C78-4BC3-AA77-DCB5BFE5FD30")]
     public interface _DRasterMap
     {
         /// <summary>

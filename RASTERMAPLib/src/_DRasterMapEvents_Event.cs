@@ -6,7 +6,7 @@ namespace RASTERMAPLib
     /// Event interface of the raster map control; ComEventInterface tells the runtime which provider to create
     /// when a caller subscribes through it.
     /// </summary>
-    [ComEventInterface(typeof(_DRasterMapEvents), typeof(_DRasterMapEvents_EventProvider)), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(_DRasterMapEvents), typeof(_DRasterMapEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface _DRasterMapEvents_Event
     {
     }

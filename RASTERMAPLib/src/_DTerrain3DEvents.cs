@@ -6,7 +6,7 @@ namespace RASTERMAPLib
     /// Source dispinterface of the 3D terrain viewer; the event provider finds its connection point by this
     /// Guid. The component fires no events through it, so it has no members.
     /// </summary>
-    [ComImport, InterfaceType((short) 2), TypeLibType((short) 0x1010), Guid("A1EB0FD6-3AF0-45CB-8C81-4CDB7E38FA14")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDispatchable), Guid("A1EB0FD6-3AF0-45CB-8C81-4CDB7E38FA14")]
     public interface _DTerrain3DEvents
     {
     }

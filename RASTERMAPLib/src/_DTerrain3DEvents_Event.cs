@@ -6,7 +6,7 @@ namespace RASTERMAPLib
     /// Event interface of the 3D terrain viewer; ComEventInterface tells the runtime which provider to create
     /// when a caller subscribes through it.
     /// </summary>
-    [ComEventInterface(typeof(_DTerrain3DEvents), typeof(_DTerrain3DEvents_EventProvider)), TypeLibType((short) 0x10), ComVisible(false)]
+    [ComEventInterface(typeof(_DTerrain3DEvents), typeof(_DTerrain3DEvents_EventProvider)), TypeLibType(TypeLibTypeFlags.FHidden), ComVisible(false)]
     public interface _DTerrain3DEvents_Event
     {
     }
