@@ -18,7 +18,7 @@ namespace RASTERMAPLib
             IConnectionPoint pCP = null;
             // Guid(byte[]) reads the first three fields little-endian, so their bytes appear
             // reversed against the text form.
-            Guid g3DEvents = new
+            Guid gRasterMapEvents = new
                 Guid(new byte[]
                 {         
                     0x02, 0x4F, 0x21, 0xCD, 
@@ -27,10 +27,10 @@ namespace RASTERMAPLib
                     0x4E, 
                     0xBC, 0x25, 0x6B, 
                     0xC8, 0x13, 0x86, 0x36, 0xB9
-                }); //{CD214F02-277A-4EA8-BC25-6BC8138636B9}");
+                }); // {CD214F02-277A-4EA8-BC25-6BC8138636B9}
             // Throws if the container has no connection point for this interface, so the sink list
             // stays unset.
-            m_ConnectionPointContainer.FindConnectionPoint(ref g3DEvents, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref gRasterMapEvents, out pCP);
             m_ConnectionPoint = pCP;
             m_aEventSinkHelpers = new ArrayList();
         }

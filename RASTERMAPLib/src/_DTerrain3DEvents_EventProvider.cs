@@ -27,7 +27,7 @@ namespace RASTERMAPLib
                     0x45, 
                     0x8C, 0x81, 0x4C, 
                     0xDB, 0x7E, 0x38, 0xFA, 0x14
-                }); //{A1EB0FD6-3AF0-45CB-8C81-4CDB7E38FA14}");
+                }); // {A1EB0FD6-3AF0-45CB-8C81-4CDB7E38FA14}
             // Throws if the container has no connection point for this interface, so the sink list
             // stays unset.
             m_ConnectionPointContainer.FindConnectionPoint(ref g3DEvents, out pCP);
