@@ -187,7 +187,7 @@ namespace AxRASTERMAPLib
         public void SetVertExageration(double aFactor) { vertExageration = aFactor; }
         public void SetInfoDisplayMode(int aMode) { infoDisplayMode = aMode; }
         public void SetOffsetMarker(int aLong) { offsetMarker = aLong; }
-        public void PauseLoad(bool aBool) { loadPaused = aBool; }
+        public void PauseLoad(bool aPause) { loadPaused = aPause; }
 
         public void SetDisplayUserData(bool aBool, bool anotherBool)
         {

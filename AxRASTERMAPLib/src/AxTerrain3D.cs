@@ -523,7 +523,7 @@ namespace AxRASTERMAPLib
 
             }
         }
-        public virtual void PauseLoad(bool aBool)
+        public virtual void PauseLoad(bool aPause)
         {
             if (ocx == null)
             {
@@ -531,7 +531,7 @@ namespace AxRASTERMAPLib
             }
             else
             {
-                ocx.PauseLoad(aBool);
+                ocx.PauseLoad(aPause);
 
             }
         }

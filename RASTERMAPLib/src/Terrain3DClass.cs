@@ -163,7 +163,7 @@ namespace RASTERMAPLib
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(0x26)]
-        public virtual extern void PauseLoad(bool aBool);
+        public virtual extern void PauseLoad(bool aPause);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(0x27)]
         public virtual extern bool GetShowUserData();

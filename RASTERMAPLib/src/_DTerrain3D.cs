@@ -194,7 +194,7 @@ namespace RASTERMAPLib
 
 		[DispId(38)]
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-		void PauseLoad(bool aBool);
+		void PauseLoad(bool aPause);
 
 		[DispId(39)]
 		[MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
