@@ -75,61 +75,61 @@ namespace RASTERMAPLib
         /// release the search.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x10)]
+        [DispId(16)]
         public virtual extern int SSFindStart([In, MarshalAs(UnmanagedType.BStr)] string aFileName);
         /// <summary>
         /// Both arguments are passed by reference and written back by the native side; aNoMore
         /// signals the end of the sequence.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x11)]
+        [DispId(17)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string SSFindNext(ref int aTheLong, ref bool aNoMore);
         /// <summary>
         /// Takes a raw pointer value as an int, so it only fits a 32-bit process.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x12)]
+        [DispId(18)]
         public virtual extern void SetPathToWalk(int aPLPtr);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x13)]
+        [DispId(19)]
         public virtual extern void SetCameraFromTwoPoints(double aEyeX, double aEyeY, double aViewX, double aViewY, double aHeight);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(20)]
         public virtual extern void MoveLeft();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x15)]
+        [DispId(21)]
         public virtual extern void MoveRight();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x16)]
+        [DispId(22)]
         public virtual extern void SetSkyColour(int aRed, int aGreen, int aBlue);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x17)]
+        [DispId(23)]
         public virtual extern void SetRotateSpeedAdjust(double aFactor);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x18)]
+        [DispId(24)]
         public virtual extern void SetMoveSpeedAdjust(double aFactor);
         /// <summary>
         /// Takes a window handle as an int, which truncates handles in a 64-bit process.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x19)]
+        [DispId(25)]
         public virtual extern void RegisterKeyHWND(int aHWND);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x1a)]
+        [DispId(26)]
         public virtual extern void SetVertExageration(double aFactor);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x1b)]
+        [DispId(27)]
         public virtual extern void SetPositionValues(double aEyeHor, double aEyeVert, double aHeight);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x1c)]
+        [DispId(28)]
         public virtual extern void GetPositionValues(ref double aEyeHor, ref double aEyeVert, ref double aHeight);
         /// <summary>
         /// Speed is in whole metres per second; aDistanceAhead sets how far ahead of the walk
         /// position the view looks.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x1d)]
+        [DispId(29)]
         public virtual extern void SetWalkSpeed(int aMetersPerSec, int aDistanceAhead);
         /// <summary>
         /// Returns the distance walked through the reference argument instead of a return value.
@@ -138,69 +138,69 @@ namespace RASTERMAPLib
         [DispId(30)]
         public virtual extern void GetWalkLengthDone(ref double aLength);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x1f)]
+        [DispId(31)]
         public virtual extern void SetWalkLengthDone(double aLength);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x20)]
+        [DispId(32)]
         public virtual extern void StartWalk();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x21)]
+        [DispId(33)]
         public virtual extern void StopWalk();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x22)]
+        [DispId(34)]
         public virtual extern void SetInfoDisplayMode(int aMode);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x23)]
+        [DispId(35)]
         public virtual extern bool CheckForSaveFiles();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x24)]
+        [DispId(36)]
         public virtual extern void SetDisplayUserData(bool aBool, bool anotherBool);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x25)]
+        [DispId(37)]
         public virtual extern void RefreshChunks();
         /// <summary>
         /// Passing true suspends loading of terrain data and false resumes it.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x26)]
+        [DispId(38)]
         public virtual extern void PauseLoad(bool aPause);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x27)]
+        [DispId(39)]
         public virtual extern bool GetShowUserData();
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
         [DispId(40)]
         public virtual extern void SetSunAngle(double aAngle);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x29)]
+        [DispId(41)]
         public virtual extern void SetOffsetMarker(int aLong);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x2a)]
+        [DispId(42)]
         public virtual extern void SetMoveMode(int aMoveMode);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x2b)]
+        [DispId(43)]
         public virtual extern void LevelView();
         /// <summary>
         /// Must run before the other viewer calls; IsInitialised reports whether it has completed.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x2c)]
+        [DispId(44)]
         public virtual extern int Init([In, MarshalAs(UnmanagedType.BStr)] string aMapTypeName, double aMPerPixel, double aMapScale, [In, MarshalAs(UnmanagedType.BStr)] string aIniFile, [In, MarshalAs(UnmanagedType.BStr)] string aIniSection, int xValue, int yValue);
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x2d)]
+        [DispId(45)]
         public virtual extern void DatabaseImport([In, MarshalAs(UnmanagedType.BStr)] string aDatabaseDir);
         /// <summary>
         /// Renders the current view to an image file at the given pixel size; the return value
         /// reports success.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x2e)]
+        [DispId(46)]
         public virtual extern bool PrintToFile([In, MarshalAs(UnmanagedType.BStr)] string aFileName, int width, int height);
         /// <summary>
         /// Fills bearing and height through the reference arguments; the return value shows whether
         /// they were set.
         /// </summary>
         [MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall)]
-        [DispId(0x2f)]
+        [DispId(47)]
         public virtual extern bool GetInfo(ref double aBearing, ref double aHeight);
 
     }
