@@ -3,7 +3,6 @@ namespace RASTERMAPLib
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.CustomMarshalers;
     
     /// <summary>
     /// COM coclass wrapper for the raster map control; the Guid must match the registered native

@@ -3,7 +3,6 @@ namespace RASTERMAPLib
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.CustomMarshalers;
     
     /// <summary>
     /// COM coclass wrapper for the 3D terrain viewer; every member forwards through the runtime to

@@ -3,7 +3,6 @@ namespace RASTERMAPLib
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
-    using System.Runtime.InteropServices.CustomMarshalers;
 
     /// <summary>
     /// Dispatch-only interface, so calls are bound late through IDispatch by DispId.
